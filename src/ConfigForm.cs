@@ -120,6 +120,7 @@ namespace LabelCreator
             {
                 rdoConStr.Checked = true;
             }
+            txtConStr.Text = config._ConnectionString;
             txtServer.Text = config._ServerName ;
             txtDB.Text = config._DBName ;
             txtInstance.Text = config._Instance;
@@ -1362,9 +1363,9 @@ namespace LabelCreator
         /// <summary>
         /// Copies the selected query into its own ini file, named after the chosen file. Fields 0
         /// to 4 are required. The optional groups are kept only when enough fields exist: 6 or more
-        /// for fields 5 to 7, 9 or more for field 8, 10 or more for fields 9 and 10, and 12 or more
-        /// for field 11. Numeric fields are parsed, so a bad value aborts the export with a
-        /// message.
+        /// for fields 5 to 7, 9 or more for field 8, 10 or more for fields 9 and 10, 12 or more
+        /// for field 11, and 13 or more for field 12. Numeric fields are parsed, so a bad value
+        /// aborts the export with a message.
         /// </summary>
         private void btnExport_Click(object sender, EventArgs e)
         {
@@ -1420,6 +1421,11 @@ namespace LabelCreator
                     {
                         int nNumberOfPackages = Convert.ToInt32(vals[11]);
                         sValue = sValue + "|" + nNumberOfPackages;
+                    }
+                    if (vals.Count() >= 13)
+                    {
+                        int nNoDB = Convert.ToInt32(vals[12]);
+                        sValue = sValue + "|" + nNoDB;
                     }
 
 

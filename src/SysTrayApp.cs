@@ -482,12 +482,12 @@ namespace LabelCreator
                     }
                 }
 
-                // When this flag is set, the whole count is passed as {Copies} to the first record
-                // only. nCnt is then set to 1, so that record and every later one starts the
-                // program once.
+                // When this flag is set, the count is passed as {Copies} to every record, and nCnt
+                // is set to 1, so each record starts the program once.
                 bool bNoRepeateResults = false;
                 if (sRecoverDef.Count() > 8)
                     bNoRepeateResults = (Convert.ToInt32(sRecoverDef[8]) == 1);
+                int nCopies = nCnt;
 
                 //אנחנו עבור כל רשומה 
                 string[] resAll = sData.Split("|".ToCharArray());
@@ -509,7 +509,7 @@ namespace LabelCreator
 
                     if (bNoRepeateResults)
                     {
-                        values.Add(new KeyValuePair<string, string>("{Copies}", nCnt.ToString()));
+                        values.Add(new KeyValuePair<string, string>("{Copies}", nCopies.ToString()));
                         nCnt = 1;
                     }
 
