@@ -160,6 +160,7 @@ namespace LabelCreator
             this.cmbCompany.Size = new System.Drawing.Size(222, 21);
             this.cmbCompany.TabIndex = 0;
             this.cmbCompany.Tag = "p";
+            this.cmbCompany.SelectedIndexChanged += new System.EventHandler(this.cmbCompany_SelectedIndexChanged);
             this.cmbCompany.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbCompany_KeyPress);
             // 
             // frmRecover

@@ -234,7 +234,30 @@ namespace LabelCreator.Tests
         }
 
         /// <summary>
-        /// Makes a database afresh and runs sSql in it.
+        /// Two companies, each a database of documents, and route A set up to print them.
+        /// </summary>
+        public Configure RouteA(string sPrefix, out string sOut)
+        {
+            Configure config = Lab.Reset();
+            Use(config);
+            Database(sPrefix + "1", "CREATE TABLE Docs(ID INTEGER, Name TEXT, Qty TEXT); INSERT INTO Docs VALUES (1,'a1','1'),(2,'a2','2'),(3,'a3','3'),(4,'a 4','4')");
+            Database(sPrefix + "2", "CREATE TABLE Docs(ID INTEGER, Name TEXT, Qty TEXT); INSERT INTO Docs VALUES (1,'b1','5'),(2,'b2','6')");
+            config._Companies = sPrefix + "1;01;2;0;0|" + sPrefix + "2;02;0;0;0";
+            config._Users = Environment.UserName + ";erp7;printer9";
+            config._NameA = "תעודות";
+            config._UseAQuery = "1";
+            config._SearchQuery = "SELECT ID FROM Docs WHERE ID > @LastID ORDER BY ID";
+            config.SetUseDataQuery("1", 1, "1");
+            config.SetDataQuery("1", 1, "SELECT Name FROM Docs WHERE ID = @LastID");
+            config.SetUseDataQuery("3", 1, "1");
+            config.SetDataQuery("3", 1, "SELECT Qty\r\nFROM Docs\r\nWHERE ID = @LastID");
+            config._ExpressApp = "\"\"" + Lab.Recorder(out sOut) + "\" {CurData1} {CurData2} {Company} {WinUser} {ErpUser} {UserPrinter}\"";
+            config._WaitA = "1";
+            return config;
+        }
+
+        /// <summary>
+        /// Makes a database and runs sSql in it.
         /// </summary>
         public void Database(string sName, string sSql)
         {

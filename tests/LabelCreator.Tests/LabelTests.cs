@@ -16,45 +16,21 @@ namespace LabelCreator.Tests
     public class LabelTests
     {
         private readonly SqlServer sql;
-        private readonly string sUser = Environment.UserName;
 
         public LabelTests(SqlServer sql)
         {
             this.sql = sql;
         }
 
-        /// <summary>
-        /// Two companies, each a database of documents, and route A set up to print them.
-        /// </summary>
-        private Configure RouteA(string sPrefix, out string sOut)
-        {
-            Configure config = Lab.Reset();
-            sql.Use(config);
-            sql.Database(sPrefix + "1", "CREATE TABLE Docs(ID INTEGER, Name TEXT, Qty TEXT); INSERT INTO Docs VALUES (1,'a1','1'),(2,'a2','2'),(3,'a3','3'),(4,'a 4','4')");
-            sql.Database(sPrefix + "2", "CREATE TABLE Docs(ID INTEGER, Name TEXT, Qty TEXT); INSERT INTO Docs VALUES (1,'b1','5'),(2,'b2','6')");
-            config._Companies = sPrefix + "1;01;2;0;0|" + sPrefix + "2;02;0;0;0";
-            config._Users = sUser + ";erp7;printer9";
-            config._NameA = "תעודות";
-            config._UseAQuery = "1";
-            config._SearchQuery = "SELECT ID FROM Docs WHERE ID > @LastID ORDER BY ID";
-            config.SetUseDataQuery("1", 1, "1");
-            config.SetDataQuery("1", 1, "SELECT Name FROM Docs WHERE ID = @LastID");
-            config.SetUseDataQuery("3", 1, "1");
-            config.SetDataQuery("3", 1, "SELECT Qty\r\nFROM Docs\r\nWHERE ID = @LastID");
-            config._ExpressApp = "\"\"" + Lab.Recorder(out sOut) + "\" {CurData1} {CurData2} {Company} {WinUser} {ErpUser} {UserPrinter}\"";
-            config._WaitA = "1";
-            return config;
-        }
-
         [Fact]
         public void EachPollPrintsRouteARecordsAfterEachCompanysLastIdAndStoresTheNewOnes()
         {
             string sOut;
-            Configure config = RouteA("PollA", out sOut);
+            Configure config = sql.RouteA("PollA", out sOut);
             SysTrayApp app = Lab.Tray();
             Lab.Call(app, "OnTimerElapsed", null, null);
             Lab.Call(app, "OnTimerElapsed", null, null);
-            string sUsers = "[" + sUser + "][erp7][printer9]";
+            string sUsers = "[" + Environment.UserName + "][erp7][printer9]";
             Assert.Equal(new[] { "[a3][3][01]" + sUsers, "[a 4][4][01]" + sUsers, "[b1][5][02]" + sUsers, "[b2][6][02]" + sUsers }, Lab.Starts(sOut));
             Assert.Equal("|PollA1;01;4;0;0|PollA2;02;2;0;0", config._Companies);
         }
@@ -63,7 +39,7 @@ namespace LabelCreator.Tests
         public void AskedRouteLabelAnsweredNoIsNotPrinted()
         {
             string sOut;
-            Configure config = RouteA("AskA", out sOut);
+            Configure config = sql.RouteA("AskA", out sOut);
             config._Companies = "AskA2;02;1;0;0";
             config._QuestA = "1";
             List<string> shown = new List<string>();
@@ -104,6 +80,111 @@ namespace LabelCreator.Tests
             Lab.Call(app, "OnTimerElapsed", null, null);
             Assert.Equal("[D][v]", Lab.Starts(sOut).Last());
             Assert.False(File.Exists(Path.Combine(sIn, "b.CSV")));
+        }
+
+        /// <summary>
+        /// Answers the reprint dialog: company, label type, copies, then what fill types.
+        /// </summary>
+        private static Action<Form> Reprint(string sCompany, string sType, string sCopies, Action<Form> fill)
+        {
+            return frm =>
+            {
+                Lab.Get<ComboBox>(frm, "cmbCompany").SelectedItem = sCompany;
+                Lab.Get<ComboBox>(frm, "cmbType").SelectedItem = sType;
+                Lab.Get<TextBox>(frm, "txtCnt").Text = sCopies;
+                fill(frm);
+                Lab.Click(frm, "btnOK");
+            };
+        }
+
+        private static Action<Form> Vars(params string[] values)
+        {
+            return frm =>
+            {
+                List<TextBox> txtVals = Lab.Get<List<TextBox>>(frm, "txtVals");
+                for (int i = 0; i < values.Length; i++)
+                    txtVals[i].Text = values[i];
+            };
+        }
+
+        /// <summary>
+        /// A reprint query as frmRecoverQuery stores it: query, variables, command, hide, wait,
+        /// variable titles, results grid, column titles, copies, keep open, hide count, empty-result
+        /// message, no database.
+        /// </summary>
+        private static void SaveQuery(Configure config, string sName, string sQuery, string sCommand, string sGrid, string sCopies, string sKeepOpen, string sEmptyMessage, string sNoDB)
+        {
+            config._RecoverQueries = (config._RecoverQueries + "|" + sName).TrimStart('|');
+            config.SetRecoverQuery(sName, string.Join("|", sQuery, "2", sCommand, "0", "1", "מ,עד", sGrid, "שם,כמות", sCopies, sKeepOpen, "0", sEmptyMessage, sNoDB));
+        }
+
+        [Fact]
+        public void ReprintByNumberRangePrintsEachNumberWithItsCopies()
+        {
+            string sOut;
+            sql.RouteA("RangeA", out sOut);
+            Lab.Answer(Reprint("RangeA1", "תעודות", "2", frm =>
+            {
+                Assert.Equal("2", Lab.Get<TextBox>(frm, "txtNumber").Text);
+                Lab.Get<ComboBox>(frm, "cmbCompany").SelectedItem = "RangeA2";
+                Assert.Equal("0", Lab.Get<TextBox>(frm, "txtNumber").Text);
+                Lab.Get<ComboBox>(frm, "cmbCompany").SelectedItem = "RangeA1";
+                Lab.Get<CheckBox>(frm, "chkTo").Checked = true;
+                Lab.Get<TextBox>(frm, "txtTo").Text = "3";
+            }));
+            Lab.Call(Lab.Tray(), "OnRecovery", null, EventArgs.Empty);
+            string sUsers = "[01][" + Environment.UserName + "][erp7][printer9]";
+            Assert.Equal(new[] { "[a2][2]" + sUsers, "[a2][2]" + sUsers, "[a3][3]" + sUsers, "[a3][3]" + sUsers }, Lab.Starts(sOut));
+        }
+
+        [Fact]
+        public void ReprintBySavedQueryGivesEveryRowTheCopies()
+        {
+            string sOut;
+            Configure config = sql.RouteA("QueryA", out sOut);
+            SaveQuery(config, "לפי כמות", "SELECT Name, Qty FROM Docs WHERE Qty >= @Var1 AND Qty <= @Var2 ORDER BY ID", "\"" + Lab.Recorder(out sOut) + "\" {CurData1} {CurData2} {Copies} {Company}", "0", "1", "0", "0", "0");
+            Lab.Answer(Reprint("QueryA1", "לפי כמות", "3", Vars("2", "3")));
+            Lab.Call(Lab.Tray(), "OnRecovery", null, EventArgs.Empty);
+            Assert.Equal(new[] { "[a2][2][3][01]", "[a3][3][3][01]" }, Lab.Starts(sOut));
+        }
+
+        [Fact]
+        public void ReprintQueryShowsItsGridKeepsTheDialogOpenAndRunsWithoutDatabase()
+        {
+            string sOut;
+            Configure config = sql.RouteA("GridA", out sOut);
+            string sCommand = "\"" + Lab.Recorder(out sOut) + "\" {CurData1} {CurData2}";
+            SaveQuery(config, "grid", "SELECT Name, Qty FROM Docs WHERE Qty >= @Var1 AND Qty <= @Var2 ORDER BY ID", sCommand, "1", "0", "1", "0", "0");
+            SaveQuery(config, "nodb", "", sCommand, "0", "0", "0", "0", "1");
+            List<string> titles = new List<string>();
+            Lab.Answer(
+                Reprint("GridA1", "grid", "2", Vars("1", "4")),
+                frm =>
+                {
+                    DataGridView dgv = Lab.Get<DataGridView>(frm, "dgvResults");
+                    titles.AddRange(dgv.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                    dgv.Rows.RemoveAt(3);
+                    dgv.Rows.RemoveAt(0);
+                    dgv.Rows[0].Cells[0].Value = "A2";
+                    Lab.Click(frm, "btnOK");
+                },
+                Reprint("GridA1", "nodb", "1", Vars("x", "y z")));
+            Lab.Call(Lab.Tray(), "OnRecovery", null, EventArgs.Empty);
+            Assert.Equal(new[] { "שם", "כמות" }, titles);
+            Assert.Equal(new[] { "[A2][2]", "[A2][2]", "[a3][3]", "[a3][3]", "[x][y z]" }, Lab.Starts(sOut));
+        }
+
+        [Fact]
+        public void ReprintQueryWithNoRowsSaysSo()
+        {
+            string sOut;
+            Configure config = sql.RouteA("EmptyA", out sOut);
+            SaveQuery(config, "none", "SELECT Name FROM Docs WHERE Qty > @Var1 AND Qty < @Var2", "\"" + Lab.Recorder(out sOut) + "\"", "0", "0", "0", "1", "0");
+            List<string> shown = new List<string>();
+            Lab.Answer(Reprint("EmptyA1", "none", "1", Vars("9", "9")), Lab.Press("OK", shown));
+            Lab.Call(Lab.Tray(), "OnRecovery", null, EventArgs.Empty);
+            Assert.Equal(new[] { "תוצאות השאילתא ריקות" }, shown);
+            Assert.Empty(Lab.Starts(sOut));
         }
     }
 }
