@@ -7,7 +7,6 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using Common;
 using Xunit;
@@ -195,7 +194,8 @@ namespace LabelCreator.Tests
 
     /// <summary>
     /// The SQL Server stand-in from stubs/SqlServer, built with the tests, started on a free
-    /// loopback port with a data folder of its own.
+    /// loopback port with a data folder of its own. At the end it also stops the tray programs
+    /// that the tests started, whose icons can otherwise hold up the test host's exit.
     /// </summary>
     public class SqlServer : IDisposable
     {
