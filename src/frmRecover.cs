@@ -197,6 +197,7 @@ namespace LabelCreator
                         cmbCompany.SelectedIndex = 0;
                     }
                 }
+                else
                 {
                     int nNameInd = cmbCompany.FindStringExact(config._LastCompany);
                     if (nNameInd >= 0)

@@ -314,7 +314,9 @@ namespace LabelCreator.Tests
             return dlg =>
             {
                 Lab.Get<ComboBox>(dlg, "cmbCompany").SelectedItem = sCompany;
-                Lab.Get<List<TextBox>>(dlg, "txtVals")[0].Text = sValue;
+                TextBox txt = Lab.Get<List<TextBox>>(dlg, "txtVals")[0];
+                Assert.Contains(txt, dlg.Controls.Cast<Control>());
+                txt.Text = sValue;
                 Lab.Click(dlg, "btnOK");
             };
         }
