@@ -531,9 +531,8 @@ namespace LabelCreator
                 string sPrinter = GetPrinterByWinName();
                 sComm = sComm.Replace("{UserPrinter}", sPrinter);
 
-                // The first token is the executable. The rest are re-quoted plainly in double
-                // quotes, without the escaping QuoteArgument applies. The sComm shown in the
-                // message is rebuilt from these parts.
+                // The first token is the executable. The rest are quoted again with QuoteArgument.
+                // The sComm shown in the message is rebuilt from these parts.
                 string[] args = Common.Global.CommandLineToArgs(sComm);
                 ProcessStartInfo startInfo = new ProcessStartInfo(args[0]);
 				if (config._Hideapp == "1")
@@ -542,14 +541,16 @@ namespace LabelCreator
 					startInfo.WindowStyle = ProcessWindowStyle.Normal;
                 for (int i = 1; i < args.Length; i++)
                 {
-                    startInfo.Arguments = startInfo.Arguments + "\"" + args[i] + "\" ";
+                    startInfo.Arguments = startInfo.Arguments + QuoteArgument(args[i]) + " ";
                 }
 
                 sComm = args[0] + " " + startInfo.Arguments;
 
-                Process RunProc = Process.Start(startInfo);
-				if (config._WaitA == "1")
-					RunProc.WaitForExit();
+                using (Process RunProc = Process.Start(startInfo))
+                {
+                    if (config._WaitA == "1")
+                        RunProc.WaitForExit();
+                }
 
                 MessageBox.Show("הרצה עברה בהצלחה : " + sComm);
 
@@ -589,14 +590,16 @@ namespace LabelCreator
 					startInfo.WindowStyle = ProcessWindowStyle.Normal;
                 for (int i = 1; i < args.Length; i++)
                 {
-                    startInfo.Arguments = startInfo.Arguments + "\"" + args[i] + "\" ";
+                    startInfo.Arguments = startInfo.Arguments + QuoteArgument(args[i]) + " ";
                 }
 
                 sComm = args[0] + " " + startInfo.Arguments;
 
-                Process RunProc = Process.Start(startInfo);
-				if (config._WaitB == "1")
-					RunProc.WaitForExit();
+                using (Process RunProc = Process.Start(startInfo))
+                {
+                    if (config._WaitB == "1")
+                        RunProc.WaitForExit();
+                }
 
                 MessageBox.Show("הרצה עברה בהצלחה : " + sComm);
 
@@ -877,7 +880,8 @@ namespace LabelCreator
         /// Fills the last-id columns for every company by running the stored search query of each
         /// route with the value "0". The ERP user is offered as the default in an input box. On
         /// cancel the Windows user name is used instead of the ERP user. The queries come from
-        /// config, so unsaved edits to the query text are ignored. An empty result gives "0".
+        /// config, so unsaved edits to the query text are ignored. An empty result gives "0"; a
+        /// failed query leaves the value as it was.
         /// </summary>
         private void btnSearch_Click(object sender, EventArgs e)
         {
@@ -894,14 +898,17 @@ namespace LabelCreator
             {
                 sError = "";
                 List<string> lst = Common.DBUtility.RunSearchQuery("0", config._SearchQuery, ref sError, lvi.Text, sWinUser);
-                lvi.SubItems[2].Text = getMaxLastId(lst);
+                if (sError.Length == 0)
+                    lvi.SubItems[2].Text = getMaxLastId(lst);
 
                 sError = "";
                 lst = Common.DBUtility.RunSearchQuery("0", this.config._SearchQueryB, ref sError, lvi.Text, sWinUser);
-                lvi.SubItems[3].Text= getMaxLastId(lst);
+                if (sError.Length == 0)
+                    lvi.SubItems[3].Text= getMaxLastId(lst);
                 sError = "";
                 lst = Common.DBUtility.RunSearchQuery("0", this.config._SearchQueryC, ref sError, lvi.Text, sWinUser);
-                lvi.SubItems[4].Text = getMaxLastId(lst);
+                if (sError.Length == 0)
+                    lvi.SubItems[4].Text = getMaxLastId(lst);
             }
         }
 
@@ -974,14 +981,16 @@ namespace LabelCreator
 					startInfo.WindowStyle = ProcessWindowStyle.Normal;
                 for (int i = 1; i < args.Length; i++)
                 {
-                    startInfo.Arguments = startInfo.Arguments + "\"" + args[i] + "\" ";
+                    startInfo.Arguments = startInfo.Arguments + QuoteArgument(args[i]) + " ";
                 }
 
                 sComm = args[0] + " " + startInfo.Arguments;
 
-                Process RunProc = Process.Start(startInfo);
-				if (config._WaitC == "1")
-					RunProc.WaitForExit();
+                using (Process RunProc = Process.Start(startInfo))
+                {
+                    if (config._WaitC == "1")
+                        RunProc.WaitForExit();
+                }
 
                 MessageBox.Show("הרצה עברה בהצלחה : " + sComm);
 
@@ -1010,7 +1019,7 @@ namespace LabelCreator
 		/// Runs the CSV route once, synchronously, on every .CSV file in the search folder. Each
 		/// line becomes one launch of the command, with {CurDataN} replaced by the Nth field of
 		/// that line. Each file is moved or deleted after all its lines are read, so a second run
-		/// will not print the same labels again.
+		/// will not print the same labels again; a file with a failed launch is kept.
 		/// </summary>
 		private void btnCSVTest_Click(object sender, EventArgs e)
 		{
@@ -1026,6 +1035,7 @@ namespace LabelCreator
 						continue;
 
 					Common.Log.Write("Found file : " + filename);
+					bool bStartFailed = false;
 					using (StreamReader sr = new StreamReader(filename))
 					{
 						String line;
@@ -1081,14 +1091,13 @@ namespace LabelCreator
 							if (txtParameter.Text != "")
 							{
 								int nParam = Convert.ToInt32(txtParameter.Text);
-								if (nParam > 0 && nParam < 11 && data[nParam - 1] != "")
+								if (nParam > 0 && nParam < 11 && nParam <= data.Length && data[nParam - 1] != "")
 								{
 									nCopies = Convert.ToInt32(data[nParam - 1]);
 								}
 							}
-							// Unlike the route test buttons, the CSV path escapes each argument
-							// with QuoteArgument, so quotes and backslashes inside a field survive
-							// intact.
+							// Each argument is escaped with QuoteArgument, so quotes and
+							// backslashes inside a field survive intact.
 							for (int i = 1; i < args.Length; i++)
 							{
 								startInfo.Arguments = startInfo.Arguments + QuoteArgument(args[i]) + " ";
@@ -1104,23 +1113,28 @@ namespace LabelCreator
 									return;
 								}
 							}
-							// A failed launch is only logged, and processing goes on with the next
-							// line.
+							// A failed launch is logged, processing goes on with the next line,
+							// and the file is kept.
 							try
 							{
                                 for (int i = 0; i < nCopies; i++)
                                 {
-                                    Process RunProc = Process.Start(startInfo);
-									if (chkCSVWait.Checked)
-                                        RunProc.WaitForExit();
+                                    using (Process RunProc = Process.Start(startInfo))
+                                    {
+                                        if (chkCSVWait.Checked)
+                                            RunProc.WaitForExit();
+                                    }
                                 }
                             }
 							catch (Exception ex)
 							{
                                 Common.Log.Write("הפעלת היישום נכשלה : " + sComm + " : " + ex.Message);
+                                bStartFailed = true;
                             }
 						}
 					}
+					if (bStartFailed)
+						continue;
 					// The move keeps the original file name inside txtFolderAfter. File.Move
 					// throws if a file with that name is already there.
 					if (rdoMove.Checked)
@@ -1144,7 +1158,7 @@ namespace LabelCreator
 		/// "C:\dir\\", because the trailing backslash is doubled so the closing quote stays a
 		/// delimiter.
 		/// </summary>
-		private static string QuoteArgument(string sArg)
+		internal static string QuoteArgument(string sArg)
 		{
 			System.Text.StringBuilder sb = new System.Text.StringBuilder("\"");
 			int nSlashes = 0;
@@ -1363,7 +1377,7 @@ namespace LabelCreator
         /// <summary>
         /// Copies the selected query into its own ini file, named after the chosen file. Fields 0
         /// to 4 are required. The optional groups are kept only when enough fields exist: 6 or more
-        /// for fields 5 to 7, 9 or more for field 8, 10 or more for fields 9 and 10, 12 or more
+        /// for fields 5 to 7, 9 or more for field 8, 11 or more for fields 9 and 10, 12 or more
         /// for field 11, and 13 or more for field 12. Numeric fields are parsed, so a bad value
         /// aborts the export with a message.
         /// </summary>
@@ -1411,7 +1425,7 @@ namespace LabelCreator
                         int nDestinationCode = Convert.ToInt32(vals[8]);
                         sValue = sValue + "|" + nDestinationCode;
                     }
-                    if (vals.Count() >= 10)
+                    if (vals.Count() >= 11)
                     {
                         int nPrinterNumber = Convert.ToInt32(vals[9]);
                         int nMakatNumber = Convert.ToInt32(vals[10]);

@@ -79,6 +79,7 @@ namespace LabelCreator
 
         private void OnExit(object sender, EventArgs e)
         {
+            trayIcon.Visible = false;
             Environment.Exit(1);
         }
 
@@ -443,21 +444,24 @@ namespace LabelCreator
                 string sCommand = sRecoverDef[2];
 
                 //האם נרצה להפעיל שאילתא מארסה או לבחור נתונים בעצמנו
-                bool NoGetData = (sRecoverDef[12] == "1");
+                bool NoGetData = (sRecoverDef.Length > 12 && sRecoverDef[12] == "1");
 
                 if (!NoGetData)
                 {
                     sData = Common.DBUtility.RunRecoverQuery(sDBName, sRecoverDef[0], sVars, ref sError);
+                    if (sError.Length > 0)
+                    {
+                        MessageBox.Show("שאילתת השחזור נכשלה : " + sError);
+                        return false;
+                    }
                 }
                 else
                 {
                     sData = sVars.Replace("|", ",");
                 }
 
-                // The empty-result check runs only when the definition has at least 13 fields.
-                // Index 12 was already read above, so a shorter definition has thrown before
-                // reaching this point.
-                if (sData.Length == 0 && sRecoverDef.Length >= 13 &&  sRecoverDef[11] == "1")
+                // The empty-result check runs only when the definition has at least 12 fields.
+                if (sData.Length == 0 && sRecoverDef.Length >= 12 &&  sRecoverDef[11] == "1")
                 {
                     MessageBox.Show("תוצאות השאילתא ריקות");
                     return true;
@@ -527,9 +531,11 @@ namespace LabelCreator
                     // copies never overlap.
                     for (int i = 0; i < nCnt; i++)
                     {
-                        Process p = Process.Start(psiIn);
-                        if (sRecoverDef[4] == "1")
-                            p.WaitForExit();
+                        using (Process p = Process.Start(psiIn))
+                        {
+                            if (sRecoverDef[4] == "1")
+                                p.WaitForExit();
+                        }
                     }
                 }
                 return true;
@@ -562,6 +568,11 @@ namespace LabelCreator
                     if (config.GetUseDataQuery(i.ToString(), nType) == "0")
                         continue;
                     sData = Common.DBUtility.RunDataQuery(sLastID, config.GetDataQuery(i.ToString(), nType), ref sError,DBName);
+                    if (sError.Length > 0)
+                    {
+                        Common.Log.Write(sError);
+                        return false;
+                    }
                     dataList.Add(sData);
                 }
 
@@ -624,12 +635,13 @@ namespace LabelCreator
 
                 for (int i = 0; i < nCnt; i++)
                 {
-                    Process p = Process.Start(psiIn);
-
-                    if (((nType == 3) && (config._WaitC == "1")) ||
-                         ((nType == 2) && (config._WaitB == "1"))||
-                         ((nType == 1) && (config._WaitA == "1")))
-                        p.WaitForExit();
+                    using (Process p = Process.Start(psiIn))
+                    {
+                        if (((nType == 3) && (config._WaitC == "1")) ||
+                             ((nType == 2) && (config._WaitB == "1"))||
+                             ((nType == 1) && (config._WaitA == "1")))
+                            p.WaitForExit();
+                    }
                 }
                 return true;
             }
@@ -764,103 +776,118 @@ namespace LabelCreator
 
                         if (Path.GetExtension(curFile).ToUpper() == ".CSV")
                         {
-                            Common.Log.Write("Found file : " + curFile);
-
-                            using (StreamReader stream = new StreamReader(curFile))
+                            try
                             {
-                                string line;
-                                while ((line = stream.ReadLine()) != null)
+                                Common.Log.Write("Found file : " + curFile);
+                                bool bStartFailed = false;
+
+                                using (StreamReader stream = new StreamReader(curFile))
                                 {
-                                    Common.Log.Write("Current line in csv file : " + line);
-                                    string sTemplate = config._CSVCommand;
-                                    List<KeyValuePair<string, string>> values = new List<KeyValuePair<string, string>>();
-                                    // Each line is split on any one of the characters in _CSVSep,
-                                    // and field n fills {CurData n}. CSV lines get no {Company}
-                                    // value.
-                                    string[] lineData = line.Split(config._CSVSep.ToCharArray());
-                                    for (int i = 1; i <= lineData.Length; i++)
+                                    string line;
+                                    while ((line = stream.ReadLine()) != null)
                                     {
-                                        string sCurData = lineData[i-1];
-                                        if (config._CSVDelete == "1")
+                                        Common.Log.Write("Current line in csv file : " + line);
+                                        string sTemplate = config._CSVCommand;
+                                        List<KeyValuePair<string, string>> values = new List<KeyValuePair<string, string>>();
+                                        // Each line is split on any one of the characters in _CSVSep,
+                                        // and field n fills {CurData n}. CSV lines get no {Company}
+                                        // value.
+                                        string[] lineData = line.Split(config._CSVSep.ToCharArray());
+                                        for (int i = 1; i <= lineData.Length; i++)
                                         {
-                                            sCurData = sCurData.Replace(config._CSVChar, "");
+                                            string sCurData = lineData[i-1];
+                                            if (config._CSVDelete == "1")
+                                            {
+                                                sCurData = sCurData.Replace(config._CSVChar, "");
+                                            }
+                                            values.Add(new KeyValuePair<string, string>("{CurData" + i.ToString() + "}", sCurData));
                                         }
-                                        values.Add(new KeyValuePair<string, string>("{CurData" + i.ToString() + "}", sCurData));
-                                    }
 
-                                    string sWinUser = Environment.UserName;
-                                    values.Add(new KeyValuePair<string, string>("{WinUser}", sWinUser));
-                                    string sERPUser = GetErpUserByWinName();
-                                    values.Add(new KeyValuePair<string, string>("{ErpUser}", sERPUser));
-                                    string sUserPrinter = GetPrinterByWinName();
-                                    values.Add(new KeyValuePair<string, string>("{UserPrinter}", sUserPrinter));
+                                        string sWinUser = Environment.UserName;
+                                        values.Add(new KeyValuePair<string, string>("{WinUser}", sWinUser));
+                                        string sERPUser = GetErpUserByWinName();
+                                        values.Add(new KeyValuePair<string, string>("{ErpUser}", sERPUser));
+                                        string sUserPrinter = GetPrinterByWinName();
+                                        values.Add(new KeyValuePair<string, string>("{UserPrinter}", sUserPrinter));
 
-                                    sCommand = FillTemplate(sTemplate, values);
-                                    ProcessStartInfo psiIn = BuildStartInfo(sTemplate, values);
-                                    if (config._CSVHide == "1")
-                                        psiIn.WindowStyle = ProcessWindowStyle.Hidden;
-                                    else
-                                        psiIn.WindowStyle = ProcessWindowStyle.Normal;
+                                        sCommand = FillTemplate(sTemplate, values);
+                                        ProcessStartInfo psiIn = BuildStartInfo(sTemplate, values);
+                                        if (config._CSVHide == "1")
+                                            psiIn.WindowStyle = ProcessWindowStyle.Hidden;
+                                        else
+                                            psiIn.WindowStyle = ProcessWindowStyle.Normal;
 
-				    // The copy count comes from the 1-based column set in _CSVParameter. An empty
-				    // or non-numeric cell gives 1 copy; a value of 0 or less starts nothing.
-				    int nCsvCnt = 1;
-				    if (config._CSVParameter != "")
-				    {
-					    int nParam = Convert.ToInt32(config._CSVParameter);
-					    if (((nParam > 0) && (nParam <= lineData.Length))
-						&& (lineData[nParam-1] != "")) {
-						    try {
-							    nCsvCnt = Convert.ToInt32(lineData[nParam - 1]);
-						    }
-						    catch (Exception) {
-								nCsvCnt = 1;
-						    }
-						}
-				    }
-				    
-                                    if (config._CSVQuest == "1")
-                                    {
-                                        DialogResult result = MessageBox.Show("האם להדפיס מדבקה עבור :"+ '\r'+'\n'+'\r'+'\n'+ psiIn.Arguments , "הדפסת מדבקות",
-                                                                       MessageBoxButtons.YesNo);
-                                        if (result == DialogResult.No)
-                                            continue;
-                                    }
-                                    try
-                                    {
-					for(int nCnt=0;nCnt<nCsvCnt;nCnt++)
+					// The copy count comes from the 1-based column set in _CSVParameter. An empty
+					// or non-numeric cell gives 1 copy; a value of 0 or less starts nothing.
+					int nCsvCnt = 1;
+					if (config._CSVParameter != "")
 					{
-					    Process p = Process.Start(psiIn);
-					    if (config._CSVWait == "1")
-						p.WaitForExit();
+						int nParam = Convert.ToInt32(config._CSVParameter);
+						if (((nParam > 0) && (nParam <= lineData.Length))
+						    && (lineData[nParam-1] != "")) {
+							try {
+								nCsvCnt = Convert.ToInt32(lineData[nParam - 1]);
+							}
+							catch (Exception) {
+								    nCsvCnt = 1;
+							}
+						    }
 					}
+				    
+                                        if (config._CSVQuest == "1")
+                                        {
+                                            DialogResult result = MessageBox.Show("האם להדפיס מדבקה עבור :"+ '\r'+'\n'+'\r'+'\n'+ psiIn.Arguments , "הדפסת מדבקות",
+                                                                           MessageBoxButtons.YesNo);
+                                            if (result == DialogResult.No)
+                                                continue;
+                                        }
+                                        try
+                                        {
+					    for(int nCnt=0;nCnt<nCsvCnt;nCnt++)
+					    {
+						using (Process p = Process.Start(psiIn))
+						{
+						    if (config._CSVWait == "1")
+							p.WaitForExit();
+						}
+					    }
+                                        }
+                                        catch (Exception ex)
+                                        {
+                                            Common.Log.Write("הפעלת היישום נכשלה : " + sCommand + " : " + ex.Message);
+                                            bStartFailed = true;
+                                        }
                                     }
-                                    catch (Exception ex)
-                                    {
-                                        Common.Log.Write("הפעלת היישום נכשלה : " + sCommand + " : " + ex.Message);
-                                    }
+
                                 }
 
-                            }
+                                // A file with a failed start is kept for the next poll.
+                                if (bStartFailed)
+                                    continue;
 
-                            // The file is moved or deleted only after the reader is closed at the
-                            // end of the using block, because the open handle would otherwise
-                            // block the move.
-                            if (config._CSVMove == "1")
-                            {
-                                string folderName = Path.Combine(config._CSVFolderAfter, Path.GetFileName(curFile));
-                                if (System.IO.File.Exists(folderName))
+                                // The file is moved or deleted only after the reader is closed at the
+                                // end of the using block, because the open handle would otherwise
+                                // block the move.
+                                if (config._CSVMove == "1")
                                 {
-                                    // If a file with the same name is already in the target
-                                    // folder, a timestamp is added to the name. For example, a.csv
-                                    // becomes a_20240101T120000000.csv.
-                                    folderName = System.IO.Path.Combine(config._CSVFolderAfter, Path.GetFileNameWithoutExtension(curFile) + "_" + DateTime.Now.ToString("yyyyMMddTHHmmssfff") + ".csv");
+                                    string folderName = Path.Combine(config._CSVFolderAfter, Path.GetFileName(curFile));
+                                    if (System.IO.File.Exists(folderName))
+                                    {
+                                        // If a file with the same name is already in the target
+                                        // folder, a timestamp is added to the name. For example, a.csv
+                                        // becomes a_20240101T120000000.csv.
+                                        folderName = System.IO.Path.Combine(config._CSVFolderAfter, Path.GetFileNameWithoutExtension(curFile) + "_" + DateTime.Now.ToString("yyyyMMddTHHmmssfff") + ".csv");
+                                    }
+                                    System.IO.File.Move(curFile, folderName);
                                 }
-                                System.IO.File.Move(curFile, folderName);
+                                else
+                                {
+                                    System.IO.File.Delete(curFile);
+                                }
                             }
-                            else
+                            catch (Exception ex)
                             {
-                                System.IO.File.Delete(curFile);
+                                Common.Log.Write("טיפול בקובץ נכשל : " + curFile + " : " + ex.Message);
                             }
                         }
                     }

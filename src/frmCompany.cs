@@ -179,19 +179,23 @@ namespace LabelCreator
       string str = "";
       string environmentUserName = Environment.UserName;
       string user = this.GetErpUserByWinName();
-      // If the prompt is cancelled the queries still run, with an empty user rather than the
-      // default from the settings.
-      if (Global.InputBox("חפש מזהה באופן אוטומטי", "עבור איזה משתמש לחפש מזהה אחרון:", ref user) == DialogResult.OK)
-        str = user;
-      // All three queries share sErp by reference, so whatever one call writes into it is passed
-      // to the next.
+      // If the prompt is cancelled nothing is searched.
+      if (Global.InputBox("חפש מזהה באופן אוטומטי", "עבור איזה משתמש לחפש מזהה אחרון:", ref user) != DialogResult.OK)
+        return;
+      str = user;
+      // A query that fails leaves its last ID as it was; sErp is cleared before the next one.
       List<string> row = DBUtility.RunSearchQuery("0", this.config._SearchQuery, ref sErp, this.txtName.Text, str);
-      this.txtLastIDA.Text = this.getMaxLastId(row);
+      if (sErp.Length == 0)
+        this.txtLastIDA.Text = this.getMaxLastId(row);
+      sErp = "";
 
       List<string> searchQueryB = DBUtility.RunSearchQuery("0", this.config._SearchQueryB, ref sErp, this.txtName.Text, str);
-      this.txtLastIDB.Text = this.getMaxLastId(searchQueryB);
+      if (sErp.Length == 0)
+        this.txtLastIDB.Text = this.getMaxLastId(searchQueryB);
+      sErp = "";
       List<string> searchQueryC = DBUtility.RunSearchQuery("0", this.config._SearchQueryC, ref sErp, this.txtName.Text, str);
-      this.txtLastIDC.Text = this.getMaxLastId(searchQueryC);
+      if (sErp.Length == 0)
+        this.txtLastIDC.Text = this.getMaxLastId(searchQueryC);
     }
 
     protected override void Dispose(bool disposing)

@@ -387,7 +387,8 @@ namespace LabelCreator
                 int nVars = 0;
                 // The saved query is '|'-separated. Field 1 is the variable count, and Convert
                 // throws if it is not an integer. Field 5 holds comma-separated variable labels.
-                // Field 9 "1" sets bNoClose, and field 10 "0" shows the count box.
+                // Field 9 "1" sets bNoClose, and field 10 "0" shows the count box; both are read
+                // only when field 10 is there.
                 string sQuery = config.GetRecoverQuery(cmbType.Text);
                 string[] arrQ = sQuery.Split("|".ToCharArray());
 
@@ -399,7 +400,7 @@ namespace LabelCreator
                     sQName = arrQ[5];
                     arrNames = sQName.Split(',');
                 }
-                if (arrQ.Count() > 9)
+                if (arrQ.Count() > 10)
                 {
                     bNoClose = arrQ[9] == "1";                    
                     bViewNumber = arrQ[10] == "0";

@@ -121,8 +121,8 @@ namespace LabelCreator
                 _ColTitle = svals[7];
                 if (svals.Count<string>() < 9) { return; }
                 _UseCopies = Convert.ToInt32(svals[8]);
-                // Indexes 9 and 10 are read together, so exactly 10 parts also fails on index 10.
-                if (svals.Count<string>() < 10) { return; }
+                // Indexes 9 and 10 are read together, only when both are there.
+                if (svals.Count<string>() < 11) { return; }
                 _NoClose = Convert.ToInt32(svals[9]);
                 _HideNum = Convert.ToInt32(svals[10]);
                 if (svals.Count<string>() < 12) { return; }
@@ -163,7 +163,7 @@ namespace LabelCreator
             }
             // A non-numeric count throws here and is not caught.
             _Number = Convert.ToInt32(txtQueryNum.Text);
-            if (txtQueryRecover.Text.Length == 0)
+            if (txtQueryRecover.Text.Length == 0 && !chkNoDB.Checked)
             {
                 MessageBox.Show("Missing Query");
                 txtQueryRecover.Focus();
@@ -222,13 +222,19 @@ namespace LabelCreator
             }
             else
             {
-                // A rename replaces the old name in place, so the list keeps its order and no
-                // duplicate check is done against other names.
+                // A rename replaces the old name in place, so the list keeps its order; the new
+                // name must not be another query's.
                 string s = config._RecoverQueries;
                 string news = "";
                 string[] sparts = s.Split('|');
                 foreach (string ss in sparts)
                 {
+                    if (ss == txtQueryName.Text && ss != _Name)
+                    {
+                        MessageBox.Show("The Query's name already exists");
+                        this.DialogResult = DialogResult.None;
+                        return;
+                    }
                     if (ss == _Name)
                     {
                         news += txtQueryName.Text + "|";
@@ -379,18 +385,20 @@ namespace LabelCreator
                 }
                 for (int i = 1; i < sargs.Length; i++)
                 {
-                    // Each argument is wrapped in quotes again so values with spaces stay single
-                    // arguments.
-                    psi.Arguments = psi.Arguments + "\"" + sargs[i] + "\" ";
+                    // Each argument is quoted again so values with spaces, quotes or a trailing
+                    // backslash stay single arguments.
+                    psi.Arguments = psi.Arguments + ConfigForm.QuoteArgument(sargs[i]) + " ";
                 }
                 srun = sargs[0] + " " + psi.Arguments;
 
                 Common.Log.Write("Run Recover App : " + srun);
-                System.Diagnostics.Process proc = System.Diagnostics.Process.Start(psi);
-                if (chkWaitRec.Checked)
+                using (System.Diagnostics.Process proc = System.Diagnostics.Process.Start(psi))
                 {
-                    // Waiting blocks the dialog until the external program exits.
-                    proc.WaitForExit();
+                    if (chkWaitRec.Checked)
+                    {
+                        // Waiting blocks the dialog until the external program exits.
+                        proc.WaitForExit();
+                    }
                 }
                 MessageBox.Show("הרצה עברה בהצלחה : " + srun);
             }
@@ -430,7 +438,10 @@ namespace LabelCreator
             if (DialogResult.OK == frmRes.ShowDialog(this))
             {
                 string sRes = Common.DBUtility.RunRecoverQuery(frmRes.sDBName, txtQueryRecover.Text, frmRes.sVars, ref sErrorDesc);
-                MessageBox.Show("The result of query is : " + sRes);
+                if (sErrorDesc.Length > 0)
+                    MessageBox.Show(sErrorDesc);
+                else
+                    MessageBox.Show("The result of query is : " + sRes);
             }
         }
 

@@ -115,9 +115,9 @@ namespace LabelCreator.Tests
 
         /// <summary>
         /// Answers the dialogs that the next action opens, in order: each step gets the next form
-        /// that shows.
+        /// that shows. Stopping the timer given drops the steps left.
         /// </summary>
-        public static void Answer(params Action<Form>[] steps)
+        public static System.Windows.Forms.Timer Answer(params Action<Form>[] steps)
         {
             Queue<Action<Form>> queue = new Queue<Action<Form>>(steps);
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
@@ -135,6 +135,7 @@ namespace LabelCreator.Tests
                 step(frm);
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>

@@ -27,12 +27,15 @@ namespace LabelCreator.Tests
         {
             string sOut;
             Configure config = sql.RouteA("PollA", out sOut);
+            // PollA3 has no Qty, so its data query fails and its record is not printed.
+            sql.Database("PollA3", "CREATE TABLE Docs(ID INTEGER, Name TEXT); INSERT INTO Docs VALUES (1,'c1')");
+            config._Companies += "|PollA3;03;0;0;0";
             SysTrayApp app = Lab.Tray();
             Lab.Call(app, "OnTimerElapsed", null, null);
             Lab.Call(app, "OnTimerElapsed", null, null);
             string sUsers = "[" + Environment.UserName + "][erp7][printer9]";
             Assert.Equal(new[] { "[a3][3][01]" + sUsers, "[a 4][4][01]" + sUsers, "[b1][5][02]" + sUsers, "[b2][6][02]" + sUsers }, Lab.Starts(sOut));
-            Assert.Equal("|PollA1;01;4;0;0|PollA2;02;2;0;0", config._Companies);
+            Assert.Equal("|PollA1;01;4;0;0|PollA2;02;2;0;0|PollA3;03;1;0;0", config._Companies);
         }
 
         [Fact]
@@ -80,6 +83,21 @@ namespace LabelCreator.Tests
             Lab.Call(app, "OnTimerElapsed", null, null);
             Assert.Equal("[D][v]", Lab.Starts(sOut).Last());
             Assert.False(File.Exists(Path.Combine(sIn, "b.CSV")));
+
+            // A file whose label program fails to start is kept; a failed move does not stop
+            // the polling.
+            string sCommand = config._CSVCommand;
+            config._CSVCommand = "\"" + Path.Combine(sIn, "none") + "\" {CurData1}";
+            File.WriteAllText(Path.Combine(sIn, "c.csv"), "E\n");
+            Lab.Call(app, "OnTimerElapsed", null, null);
+            Assert.True(File.Exists(Path.Combine(sIn, "c.csv")));
+            config._CSVCommand = sCommand;
+            config._CSVMove = "1";
+            config._CSVFolderAfter = Path.Combine(sDone, "none");
+            System.Timers.Timer timer = Lab.Get<System.Timers.Timer>(app, "_timer");
+            timer.Stop();
+            Lab.Call(app, "OnTimerElapsed", null, null);
+            Assert.True(timer.Enabled);
         }
 
         /// <summary>
@@ -143,6 +161,8 @@ namespace LabelCreator.Tests
             string sOut;
             Configure config = sql.RouteA("QueryA", out sOut);
             SaveQuery(config, "לפי כמות", "SELECT Name, Qty FROM Docs WHERE Qty >= @Var1 AND Qty <= @Var2 ORDER BY ID", "\"" + Lab.Recorder(out sOut) + "\" {CurData1} {CurData2} {Copies} {Company}", "0", "1", "0", "0", "0");
+            // Stored with its first ten fields only.
+            config.SetRecoverQuery("לפי כמות", string.Join("|", config.GetRecoverQuery("לפי כמות").Split('|').Take(10)));
             Lab.Answer(Reprint("QueryA1", "לפי כמות", "3", Vars("2", "3")));
             Lab.Call(Lab.Tray(), "OnRecovery", null, EventArgs.Empty);
             Assert.Equal(new[] { "[a2][2][3][01]", "[a3][3][3][01]" }, Lab.Starts(sOut));

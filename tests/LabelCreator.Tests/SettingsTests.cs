@@ -231,7 +231,7 @@ namespace LabelCreator.Tests
             Lab.Click(frm, "btnEdit");
             Lab.Answer(Lab.Type("a2"));
             Lab.Click(frm, "btnSearch");
-            Assert.Equal(new[] { "CompX", "09", "0", "0", "0" }, lst.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
+            Assert.Equal(new[] { "CompX", "09", "", "", "" }, lst.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(i => i.Text));
             Lab.Click(frm, "btnRemove");
             lst.Items[0].Selected = true;
             Lab.Answer(dlg =>
@@ -285,7 +285,11 @@ namespace LabelCreator.Tests
                 Lab.Answer(TestValue("RecQ1", "v1"), Lab.Press("OK", shown));
                 Lab.Click(dlg, "btnTestCmdRec");
                 Txt(dlg, "txtQueryName").Text = "Q9";
+                // With no database the query may be left empty.
+                Txt(dlg, "txtQueryRecover").Text = "";
+                System.Windows.Forms.Timer missing = Lab.Answer(Lab.Press("OK", shown));
                 Lab.Click(dlg, "btnOK");
+                missing.Stop();
             });
             Lab.Click(frm, "btnEditQuery");
             Assert.Equal("The result of query is : a3,3|a 4,4", shown[0]);
@@ -304,6 +308,20 @@ namespace LabelCreator.Tests
             Assert.Equal("Q5", lst.Items.Cast<ListViewItem>().Single().Text);
             Assert.Equal("Q5", config._RecoverQueries);
             Assert.Equal(sDef, config.GetRecoverQuery("Q5"));
+
+            // A rename onto another query's name is refused.
+            Lab.Answer(Lab.FileName(sFile, "Open"), Lab.Type("Q6"));
+            Lab.Click(frm, "btnImport");
+            Lab.Answer(dlg =>
+            {
+                Txt(dlg, "txtQueryName").Text = "Q5";
+                System.Windows.Forms.Timer taken = Lab.Answer(Lab.Press("OK", shown));
+                Lab.Click(dlg, "btnOK");
+                taken.Stop();
+            });
+            Lab.Click(frm, "btnEditQuery");
+            Assert.Equal("The Query's name already exists", shown.Last());
+            Assert.Equal("Q5|Q6", config._RecoverQueries);
         }
 
         /// <summary>
