@@ -134,7 +134,7 @@ namespace LabelCreator
             chkLog.Checked = (config._Log == "1");
 
             chkUseA.Checked = (config._UseAQuery == "1");
-            txtNameA.Text = config._NameA; ;
+            txtNameA.Text = config._NameA;
             txtSearchQuery.Text = config._SearchQuery;
 			txtProg.Text = config._ExpressApp;
 			chkHideProg.Checked = (config._Hideapp == "1");
@@ -153,7 +153,7 @@ namespace LabelCreator
             grA.Enabled = chkUseA.Checked;
 
             chkUseB.Checked = (config._UseBQuery == "1");
-            txtNameB.Text = config._NameB; ;
+            txtNameB.Text = config._NameB;
             txtSearchQueryB.Text = config._SearchQueryB;
             txtProgB.Text = config._ExpressAppB;
             chkHideProgB.Checked = (config._HideappB =="1");
@@ -170,7 +170,7 @@ namespace LabelCreator
             grB.Enabled = chkUseB.Checked;
 
             chkUseC.Checked = (config._UseCQuery == "1");
-            txtNameC.Text = config._NameC; ;
+            txtNameC.Text = config._NameC;
             txtSearchQueryC.Text = config._SearchQueryC;
             txtProgC.Text = config._ExpressAppC;
             chkHideProgC.Checked = (config._HideappC =="1");
@@ -324,7 +324,6 @@ namespace LabelCreator
             string Companies = "";
 			for (int i =0; i< lstCompanies.Items.Count; i++)
 			{
-				ListViewItem lvi = lstCompanies.Items[i];
 				// Exactly 5 fields are written per company row. A ';' or '|' inside a value would
 				// break the record format on the next load.
 				Companies += lstCompanies.Items[i].SubItems[0].Text + ";" + lstCompanies.Items[i].SubItems[1].Text + ";" + lstCompanies.Items[i].SubItems[2].Text + 
@@ -338,7 +337,6 @@ namespace LabelCreator
             string Users = "";
             for (int i = 0; i < lstUsers.Items.Count; i++)
             {
-                ListViewItem lvi = lstUsers.Items[i];
                 Users += lstUsers.Items[i].SubItems[0].Text + ";" + lstUsers.Items[i].SubItems[1].Text + ";" + lstUsers.Items[i].SubItems[2].Text + "|";
             }
             Users = Users.TrimEnd("|".ToCharArray());

@@ -12,7 +12,7 @@ namespace LabelCreator
       if (args.Length > 0)
       {
         // Any command-line argument bypasses the single-instance check and visual-style setup.
-        Application.Run((Form) new SysTrayApp(true));
+        Application.Run(new SysTrayApp(true));
       }
       else
       {
@@ -26,7 +26,7 @@ namespace LabelCreator
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             if (args.Length == 0)
-              Application.Run((Form) new SysTrayApp());
+              Application.Run(new SysTrayApp());
           }
           else
             MessageBox.Show("התוכנה כבר מופעלת במחשב", "LabelCreator", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -37,7 +37,7 @@ namespace LabelCreator
           {
             // The mutex is closed without releasing it; ownership ends when the thread exits.
             mutex.Close();
-            mutex = (Mutex) null;
+            mutex = null;
           }
         }
       }

@@ -59,11 +59,9 @@ namespace LabelCreator
             trayIcon.ContextMenu = trayMenu;
             trayIcon.Visible = true;
 
-            int ms;
             // The interval from the ini file is in milliseconds; a value that is not a number
             // throws here, during construction.
-            ms = Convert.ToInt32(config._Interval);
-            _timer.Interval = ms;
+            _timer.Interval = Convert.ToInt32(config._Interval);
             _timer.Elapsed += new ElapsedEventHandler(OnTimerElapsed);
             _timer.AutoReset = false;
             _timer.Start();

@@ -5,7 +5,7 @@ namespace LabelCreator
   using System.ComponentModel;
   using System.Drawing;
   using System.Windows.Forms;
-  using global::Common;
+  using Common;
 
   public class frmCompany : Form
   {
@@ -158,15 +158,11 @@ namespace LabelCreator
     private string GetErpUserByWinName()
     {
       string userName = Environment.UserName;
-      string _users = this.config._Users;
-      char[] chArray = new char[1] { '|' };
-      StringSplitOptions options = StringSplitOptions.RemoveEmptyEntries;
       // The users setting is pipe-separated entries of "windowsName;erpName", matched
       // case-insensitively; an entry with no ';' matches but returns "".
-      foreach (string str in _users.Split(chArray, options))
+      foreach (string str in this.config._Users.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
       {
-        char[] separator = new char[1] { ';' };
-        string[] strArray = str.Split(separator);
+        string[] strArray = str.Split(';');
         if (strArray[0].ToUpper() == userName.ToUpper())
           return strArray.Length <= 1 ? "" : strArray[1];
       }
@@ -176,24 +172,21 @@ namespace LabelCreator
     private void btnAutoSearch_Click(object sender, EventArgs e)
     {
       string sErp = "";
-      string str = "";
-      string environmentUserName = Environment.UserName;
       string user = this.GetErpUserByWinName();
       // If the prompt is cancelled nothing is searched.
       if (Global.InputBox("חפש מזהה באופן אוטומטי", "עבור איזה משתמש לחפש מזהה אחרון:", ref user) != DialogResult.OK)
         return;
-      str = user;
       // A query that fails leaves its last ID as it was; sErp is cleared before the next one.
-      List<string> row = DBUtility.RunSearchQuery("0", this.config._SearchQuery, ref sErp, this.txtName.Text, str);
+      List<string> row = DBUtility.RunSearchQuery("0", this.config._SearchQuery, ref sErp, this.txtName.Text, user);
       if (sErp.Length == 0)
         this.txtLastIDA.Text = this.getMaxLastId(row);
       sErp = "";
 
-      List<string> searchQueryB = DBUtility.RunSearchQuery("0", this.config._SearchQueryB, ref sErp, this.txtName.Text, str);
+      List<string> searchQueryB = DBUtility.RunSearchQuery("0", this.config._SearchQueryB, ref sErp, this.txtName.Text, user);
       if (sErp.Length == 0)
         this.txtLastIDB.Text = this.getMaxLastId(searchQueryB);
       sErp = "";
-      List<string> searchQueryC = DBUtility.RunSearchQuery("0", this.config._SearchQueryC, ref sErp, this.txtName.Text, str);
+      List<string> searchQueryC = DBUtility.RunSearchQuery("0", this.config._SearchQueryC, ref sErp, this.txtName.Text, user);
       if (sErp.Length == 0)
         this.txtLastIDC.Text = this.getMaxLastId(searchQueryC);
     }

@@ -525,7 +525,6 @@ namespace LabelCreator
             // All five rows shown give nRows 5, so Height is 208 and the buttons are at 16 + 26*5
             // = 146.
             this.Height = 26 + nRowInc1 * (nRows + 2);
-            this.Height = 26 + nRowInc1 * (nRows + 2);
             btnOK.Top = 16 + nRowInc1 * nRows;
             btnCancel.Top = 16 + nRowInc1 * nRows;
         }

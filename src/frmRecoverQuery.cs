@@ -115,19 +115,19 @@ namespace LabelCreator
                 _Wait = Convert.ToInt32(svals[4]);
                 // Indexes 5 to 7 are read together, so a record with 6 or 7 parts fails here and
                 // is reported by the catch below.
-                if (svals.Count<string>() < 6) { return; }
+                if (svals.Count() < 6) { return; }
                 _VarTitle = svals[5];
                 _ShowVal = Convert.ToInt32(svals[6]);
                 _ColTitle = svals[7];
-                if (svals.Count<string>() < 9) { return; }
+                if (svals.Count() < 9) { return; }
                 _UseCopies = Convert.ToInt32(svals[8]);
                 // Indexes 9 and 10 are read together, only when both are there.
-                if (svals.Count<string>() < 11) { return; }
+                if (svals.Count() < 11) { return; }
                 _NoClose = Convert.ToInt32(svals[9]);
                 _HideNum = Convert.ToInt32(svals[10]);
-                if (svals.Count<string>() < 12) { return; }
+                if (svals.Count() < 12) { return; }
                 _MsgEmptyRes = Convert.ToInt32(svals[11]);
-                if (svals.Count<string>() > 12)
+                if (svals.Count() > 12)
                 {
                     _NoDB = Convert.ToInt32(svals[12]);
                 }
@@ -248,7 +248,7 @@ namespace LabelCreator
                 news = news.Substring(0, news.Length - 1);
                 config._RecoverQueries = news;
                 //Delete preious one and create new with new name
-                config.SetRecoverQuery(_Name, (string)null);
+                config.SetRecoverQuery(_Name, null);
                 _Name = txtQueryName.Text;
                 config.SetRecoverQuery(_Name, _Query + "|" + _Number + "|" + _Run + "|" + _Hide + "|" + _Wait + "|" + _VarTitle + "|" + _ShowVal + "|" + _ColTitle + "|" + _UseCopies + "|" + _NoClose + "|" + _HideNum + "|" + _MsgEmptyRes + "|" + _NoDB);
             }
@@ -348,7 +348,7 @@ namespace LabelCreator
                         // Empty parts are removed, so a blank value shifts later values down one
                         // placeholder.
                         string[] svars = frmRes.sVars.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-                        for (int i = 1; i <= svars.Count<string>(); i++)
+                        for (int i = 1; i <= svars.Count(); i++)
                         {
                             // The placeholder is used as a regular expression pattern, and the
                             // match ignores case.
