@@ -1406,33 +1406,33 @@ namespace LabelCreator
 
                     string[] vals = sRes.Split("|".ToCharArray());
                     string sQuery = vals[0];
-                    int nNumbers = Convert.ToInt32(vals[1]);
-                    string sSource = vals[2];
-                    int nMinutesToRun = Convert.ToInt32(vals[3]);
-                    int nLeadTimes = Convert.ToInt32(vals[4]);
-                    string sValue = sQuery + "|" + nNumbers + "|" + sSource + "|" + nMinutesToRun + "|" + nLeadTimes;
+                    int nNumber = Convert.ToInt32(vals[1]);
+                    string sRun = vals[2];
+                    int nHide = Convert.ToInt32(vals[3]);
+                    int nWait = Convert.ToInt32(vals[4]);
+                    string sValue = sQuery + "|" + nNumber + "|" + sRun + "|" + nHide + "|" + nWait;
                     if (vals.Count() >= 6)
                     {
-                        string sColumnToAdd = vals[5];
-                        int nDaysToAdd = Convert.ToInt32(vals[6]);
-                        string sColumnAdded = vals[7];
-                        sValue = sValue + "|" + sColumnToAdd + "|" + nDaysToAdd + "|" + sColumnAdded;
+                        string sVarTitle = vals[5];
+                        int nShowVal = Convert.ToInt32(vals[6]);
+                        string sColTitle = vals[7];
+                        sValue = sValue + "|" + sVarTitle + "|" + nShowVal + "|" + sColTitle;
                     }
                     if (vals.Count() >= 9)
                     {
-                        int nDestinationCode = Convert.ToInt32(vals[8]);
-                        sValue = sValue + "|" + nDestinationCode;
+                        int nUseCopies = Convert.ToInt32(vals[8]);
+                        sValue = sValue + "|" + nUseCopies;
                     }
                     if (vals.Count() >= 11)
                     {
-                        int nPrinterNumber = Convert.ToInt32(vals[9]);
-                        int nMakatNumber = Convert.ToInt32(vals[10]);
-                        sValue = sValue + "|" + nPrinterNumber + "|" + nMakatNumber;
+                        int nNoClose = Convert.ToInt32(vals[9]);
+                        int nHideNum = Convert.ToInt32(vals[10]);
+                        sValue = sValue + "|" + nNoClose + "|" + nHideNum;
                     }
                     if (vals.Count() >= 12)
                     {
-                        int nNumberOfPackages = Convert.ToInt32(vals[11]);
-                        sValue = sValue + "|" + nNumberOfPackages;
+                        int nMsgEmptyRes = Convert.ToInt32(vals[11]);
+                        sValue = sValue + "|" + nMsgEmptyRes;
                     }
                     if (vals.Count() >= 13)
                     {
