@@ -187,39 +187,39 @@ namespace LabelCreator
 			cmbDBNameA.Items.Clear();
 			cmbDBNameB.Items.Clear();
 			cmbDBNameC.Items.Clear();
-			string Companies = config._Companies;
+			string sCompanies = config._Companies;
             // Companies are stored as "name;code;lastA;lastB;lastC" records joined by '|'. Short
             // records are padded to 5 subitems, so SubItems[1] to SubItems[4] always exist when
             // the rows are edited or saved.
-            string[] Temp = Companies.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            foreach(string s in Temp)
+            string[] sCompList = sCompanies.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            foreach(string curComp in sCompList)
             {
-                string []l = s.Split(";".ToCharArray());
-                ListViewItem lvi = new ListViewItem(l);
-                if (l.Length <5)
+                string []sCompDef = curComp.Split(";".ToCharArray());
+                ListViewItem lvi = new ListViewItem(sCompDef);
+                if (sCompDef.Length <5)
                 {
-                    for(int i=l.Length; i<5; i++)
+                    for(int i=sCompDef.Length; i<5; i++)
                     {
                         lvi.SubItems.Add("");
                     }
                 }
                 lstCompanies.Items.Add(lvi);
-                cmbDBNameA.Items.Add(l[0]);
-                cmbDBNameB.Items.Add(l[0]);
-                cmbDBNameC.Items.Add(l[0]);
+                cmbDBNameA.Items.Add(sCompDef[0]);
+                cmbDBNameB.Items.Add(sCompDef[0]);
+                cmbDBNameC.Items.Add(sCompDef[0]);
             }
 
             string sUsers = config._Users;
             // Users are stored as "winUser;erpUser;printer" records joined by '|', padded to 3
             // subitems.
-            string[] Temp1 = sUsers.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            foreach (string s in Temp1)
+            string[] sUserList = sUsers.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            foreach (string curUser in sUserList)
             {
-                string[] l = s.Split(";".ToCharArray());
-                ListViewItem lvi = new ListViewItem(l);
-                if (l.Length < 3)
+                string[] sUserDef = curUser.Split(";".ToCharArray());
+                ListViewItem lvi = new ListViewItem(sUserDef);
+                if (sUserDef.Length < 3)
                 {
-                    for (int i = l.Length; i < 3 ; i++)
+                    for (int i = sUserDef.Length; i < 3 ; i++)
                     {
                         lvi.SubItems.Add("");
                     }
@@ -321,26 +321,26 @@ namespace LabelCreator
 				frm.SaveSettings();
 			}
 
-            string Companies = "";
+            string sCompanies = "";
 			for (int i =0; i< lstCompanies.Items.Count; i++)
 			{
 				// Exactly 5 fields are written per company row. A ';' or '|' inside a value would
 				// break the record format on the next load.
-				Companies += lstCompanies.Items[i].SubItems[0].Text + ";" + lstCompanies.Items[i].SubItems[1].Text + ";" + lstCompanies.Items[i].SubItems[2].Text + 
+				sCompanies += lstCompanies.Items[i].SubItems[0].Text + ";" + lstCompanies.Items[i].SubItems[1].Text + ";" + lstCompanies.Items[i].SubItems[2].Text + 
                     ";" + lstCompanies.Items[i].SubItems[3].Text + ";" + lstCompanies.Items[i].SubItems[4].Text + "|";
 			}
             // TrimEnd removes every trailing '|'. This also drops the separators after rows whose
             // fields are all empty.
-            Companies = Companies.TrimEnd("|".ToCharArray());
-			config._Companies = Companies;
+            sCompanies = sCompanies.TrimEnd("|".ToCharArray());
+			config._Companies = sCompanies;
 
-            string Users = "";
+            string sUsers = "";
             for (int i = 0; i < lstUsers.Items.Count; i++)
             {
-                Users += lstUsers.Items[i].SubItems[0].Text + ";" + lstUsers.Items[i].SubItems[1].Text + ";" + lstUsers.Items[i].SubItems[2].Text + "|";
+                sUsers += lstUsers.Items[i].SubItems[0].Text + ";" + lstUsers.Items[i].SubItems[1].Text + ";" + lstUsers.Items[i].SubItems[2].Text + "|";
             }
-            Users = Users.TrimEnd("|".ToCharArray());
-            config._Users = Users;
+            sUsers = sUsers.TrimEnd("|".ToCharArray());
+            config._Users = sUsers;
         }
 
 		private static void CreateShortcut()
@@ -450,14 +450,14 @@ namespace LabelCreator
         /// </summary>
         private string GetDBCodeByName(string sDBName)
         {
-            string Companies = config._Companies;
-            string[] Temp = Companies.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            foreach (string s in Temp)
+            string sCompanies = config._Companies;
+            string[] sList = sCompanies.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            foreach (string curComp in sList)
             {
-                string[] l = s.Split(";".ToCharArray());
-				if (l[0].ToUpper() == sDBName.ToUpper())
+                string[] sCompDef = curComp.Split(";".ToCharArray());
+				if (sCompDef[0].ToUpper() == sDBName.ToUpper())
 				{
-					return l[1];
+					return sCompDef[1];
 				}
             }
 			return "";
@@ -471,14 +471,14 @@ namespace LabelCreator
         {
             string sWinUser =  System.Environment.UserName;
             string sUsers = config._Users;
-            string[] Temp = sUsers.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            foreach (string s in Temp)
+            string[] sList = sUsers.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            foreach (string curUser in sList)
             {
-                string[] l = s.Split(";".ToCharArray());
-                if (l[0].ToUpper() == sWinUser.ToUpper())
+                string[] sUserDef = curUser.Split(";".ToCharArray());
+                if (sUserDef[0].ToUpper() == sWinUser.ToUpper())
                 {
-                    if (l.Length > 1)
-                        return l[1];
+                    if (sUserDef.Length > 1)
+                        return sUserDef[1];
                     return "";
                 }
             }
@@ -492,14 +492,14 @@ namespace LabelCreator
         {
             string sWinUser = System.Environment.UserName;
             string sUsers = config._Users;
-            string[] Temp = sUsers.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            foreach (string s in Temp)
+            string[] sList = sUsers.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            foreach (string curUser in sList)
             {
-                string[] l = s.Split(";".ToCharArray());
-                if (l[0].ToUpper() == sWinUser.ToUpper())
+                string[] sUserDef = curUser.Split(";".ToCharArray());
+                if (sUserDef[0].ToUpper() == sWinUser.ToUpper())
                 {
-                    if (l.Length > 2)
-                        return l[2];
+                    if (sUserDef.Length > 2)
+                        return sUserDef[2];
                     return "";
                 }
             }

@@ -261,18 +261,18 @@ namespace LabelCreator
             string sTotal = "";
             foreach (string curComp in sList)
             {
-                string c = curComp;
+                string sNewComp = curComp;
                 string[] sCompDef = curComp.Split(";".ToCharArray());
                 if (sCompDef[0].ToUpper() == sDBName.ToUpper())
                 {
                     // The company entry must have at least five ";" fields (name, code, and A/B/C
                     // last IDs); a shorter entry throws here.
                     sCompDef[2] = sLastID;
-                    c = String.Join(";", sCompDef);
+                    sNewComp = String.Join(";", sCompDef);
                 }
                 // Each entry is written back with a leading "|". The empty entry this leaves at
                 // the start is dropped by RemoveEmptyEntries when the list is read again.
-                sTotal = sTotal + "|" + c;
+                sTotal = sTotal + "|" + sNewComp;
             }
             // The new last ID is only set on the config object here; whether it is saved to the
             // ini file depends on the Configure setter.
@@ -286,14 +286,14 @@ namespace LabelCreator
             string sTotal = "";
             foreach (string curComp in sList)
             {
-                string c = curComp;
+                string sNewComp = curComp;
                 string[] sCompDef = curComp.Split(";".ToCharArray());
                 if (sCompDef[0].ToUpper() == sDBName.ToUpper())
                 {
                     sCompDef[3] = sLastID;
-                    c = String.Join(";", sCompDef);
+                    sNewComp = String.Join(";", sCompDef);
                 }
-                sTotal = sTotal + "|" + c;
+                sTotal = sTotal + "|" + sNewComp;
             }
             config._Companies = sTotal;
         }
@@ -305,14 +305,14 @@ namespace LabelCreator
             string sTotal = "";
             foreach (string curComp in sList)
             {
-                string c = curComp;
+                string sNewComp = curComp;
                 string[] sCompDef = curComp.Split(";".ToCharArray());
                 if (sCompDef[0].ToUpper() == sDBName.ToUpper())
                 {
                     sCompDef[4] = sLastID;
-                    c = String.Join(";", sCompDef);
+                    sNewComp = String.Join(";", sCompDef);
                 }
-                sTotal = sTotal + "|" + c;
+                sTotal = sTotal + "|" + sNewComp;
             }
             config._Companies = sTotal;
         }
@@ -585,8 +585,8 @@ namespace LabelCreator
                 values.Add(new KeyValuePair<string, string>("{WinUser}", sWinUser));
                 string sERPUser = GetErpUserByWinName();
                 values.Add(new KeyValuePair<string, string>("{ErpUser}", sERPUser));
-                string sKupa = GetPrinterByWinName();
-                values.Add(new KeyValuePair<string, string>("{UserPrinter}", sKupa));
+                string sUserPrinter = GetPrinterByWinName();
+                values.Add(new KeyValuePair<string, string>("{UserPrinter}", sUserPrinter));
 
                 string sTemplate = sFileName;
                 sFileName = FillTemplate(sTemplate, values);

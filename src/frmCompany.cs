@@ -143,52 +143,52 @@ namespace LabelCreator
     {
       // Starts at 0, so an empty result list or only negative values yields "0", e.g.
       // {"12","40","7"} gives "40" but {} gives "0".
-      int num1 = 0;
-      foreach (string s in lst)
+      int nMaxId = 0;
+      foreach (string sId in lst)
       {
         // Each entry must parse as an Int32; a non-numeric or out-of-range value throws here, and
         // nothing in this dialog catches it.
-        int num2 = Convert.ToInt32(s);
-        if (num1 < num2)
-          num1 = num2;
+        int nId = Convert.ToInt32(sId);
+        if (nMaxId < nId)
+          nMaxId = nId;
       }
-      return num1.ToString();
+      return nMaxId.ToString();
     }
 
     private string GetErpUserByWinName()
     {
-      string userName = Environment.UserName;
+      string sWinUser = Environment.UserName;
       // The users setting is pipe-separated entries of "windowsName;erpName", matched
       // case-insensitively; an entry with no ';' matches but returns "".
-      foreach (string str in this.config._Users.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
+      foreach (string curUser in this.config._Users.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
       {
-        string[] strArray = str.Split(';');
-        if (strArray[0].ToUpper() == userName.ToUpper())
-          return strArray.Length <= 1 ? "" : strArray[1];
+        string[] sUserDef = curUser.Split(';');
+        if (sUserDef[0].ToUpper() == sWinUser.ToUpper())
+          return sUserDef.Length <= 1 ? "" : sUserDef[1];
       }
       return "";
     }
 
     private void btnAutoSearch_Click(object sender, EventArgs e)
     {
-      string sErp = "";
-      string user = this.GetErpUserByWinName();
+      string sError = "";
+      string sErpUser = this.GetErpUserByWinName();
       // If the prompt is cancelled nothing is searched.
-      if (Global.InputBox("חפש מזהה באופן אוטומטי", "עבור איזה משתמש לחפש מזהה אחרון:", ref user) != DialogResult.OK)
+      if (Global.InputBox("חפש מזהה באופן אוטומטי", "עבור איזה משתמש לחפש מזהה אחרון:", ref sErpUser) != DialogResult.OK)
         return;
-      // A query that fails leaves its last ID as it was; sErp is cleared before the next one.
-      List<string> row = DBUtility.RunSearchQuery("0", this.config._SearchQuery, ref sErp, this.txtName.Text, user);
-      if (sErp.Length == 0)
-        this.txtLastIDA.Text = this.getMaxLastId(row);
-      sErp = "";
+      // A query that fails leaves its last ID as it was; sError is cleared before the next one.
+      List<string> lstA = DBUtility.RunSearchQuery("0", this.config._SearchQuery, ref sError, this.txtName.Text, sErpUser);
+      if (sError.Length == 0)
+        this.txtLastIDA.Text = this.getMaxLastId(lstA);
+      sError = "";
 
-      List<string> searchQueryB = DBUtility.RunSearchQuery("0", this.config._SearchQueryB, ref sErp, this.txtName.Text, user);
-      if (sErp.Length == 0)
-        this.txtLastIDB.Text = this.getMaxLastId(searchQueryB);
-      sErp = "";
-      List<string> searchQueryC = DBUtility.RunSearchQuery("0", this.config._SearchQueryC, ref sErp, this.txtName.Text, user);
-      if (sErp.Length == 0)
-        this.txtLastIDC.Text = this.getMaxLastId(searchQueryC);
+      List<string> lstB = DBUtility.RunSearchQuery("0", this.config._SearchQueryB, ref sError, this.txtName.Text, sErpUser);
+      if (sError.Length == 0)
+        this.txtLastIDB.Text = this.getMaxLastId(lstB);
+      sError = "";
+      List<string> lstC = DBUtility.RunSearchQuery("0", this.config._SearchQueryC, ref sError, this.txtName.Text, sErpUser);
+      if (sError.Length == 0)
+        this.txtLastIDC.Text = this.getMaxLastId(lstC);
     }
 
     protected override void Dispose(bool disposing)

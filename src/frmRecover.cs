@@ -46,15 +46,15 @@ namespace LabelCreator
             string sOut = "";
             foreach (String sComp in arrComps)
             {
-                string _s = sComp;
+                string sNewComp = sComp;
                 string[] arrParams = sComp.Split(";".ToCharArray());
                 if (arrParams[0].ToUpper() == sDBName.ToUpper())
                 {
                     arrParams[2] = sLastID;
-                    _s = string.Join(";", arrParams);
+                    sNewComp = string.Join(";", arrParams);
 
                 }
-                sOut += "|" + _s;
+                sOut += "|" + sNewComp;
             }
             config._Companies = sOut;
         }
@@ -69,15 +69,15 @@ namespace LabelCreator
             string sOut = "";
             foreach (String sComp in arrComps)
             {
-                string _s = sComp;
+                string sNewComp = sComp;
                 string[] arrParams = sComp.Split(";".ToCharArray());
                 if (arrParams[0].ToUpper() == sDBName.ToUpper())
                 {
                     arrParams[3] = sLastID;
-                    _s = string.Join(";", arrParams);
+                    sNewComp = string.Join(";", arrParams);
 
                 }
-                sOut += "|" + _s;
+                sOut += "|" + sNewComp;
             }
             config._Companies = sOut;
         }
@@ -92,15 +92,15 @@ namespace LabelCreator
             string sOut = "";
             foreach (String sComp in arrComps)
             {
-                string _s = sComp;
+                string sNewComp = sComp;
                 string[] arrParams = sComp.Split(";".ToCharArray());
                 if (arrParams[0].ToUpper() == sDBName.ToUpper())
                 {
                     arrParams[4] = sLastID;
-                    _s = string.Join(";", arrParams);
+                    sNewComp = string.Join(";", arrParams);
 
                 }
-                sOut += "|" + _s;
+                sOut += "|" + sNewComp;
             }
             config._Companies = sOut;
         }
@@ -222,8 +222,8 @@ namespace LabelCreator
                         cmbType.Items.Add(config._NameC);
                     }
                     string sRecoverQueries = config._RecoverQueries;
-                    string[] arrRQueres = sRecoverQueries.Split('|');
-                    foreach (String sRQuery in arrRQueres)
+                    string[] arrRQueries = sRecoverQueries.Split('|');
+                    foreach (String sRQuery in arrRQueries)
                     {
                         if (sRQuery.Length > 0)
                             cmbType.Items.Add(sRQuery);

@@ -194,29 +194,29 @@ namespace LabelCreator
             {
                 // The list of query names is itself pipe-separated; a new name is appended after
                 // checking it is not already there. Example: "A|B" plus "C" becomes "A|B|C".
-                string s = config._RecoverQueries;
+                string sQueries = config._RecoverQueries;
                 _Name = txtQueryName.Text;
-                string news = "";
-                if (s.Length == 0)
+                string sNewQueries = "";
+                if (sQueries.Length == 0)
                 {
-                    news += _Name;
+                    sNewQueries += _Name;
                 }
                 else
                 {
-                    string[] sparts = s.Split('|');
-                    foreach (string ss in sparts)
+                    string[] queries = sQueries.Split('|');
+                    foreach (string sQueryName in queries)
                     {
-                        if (ss == _Name)
+                        if (sQueryName == _Name)
                         {
                             MessageBox.Show("The Query's name already exists");
                             this.DialogResult = DialogResult.None;
                             return;
                         }
-                        news += ss + "|";
+                        sNewQueries += sQueryName + "|";
                     }
-                    news += _Name;
+                    sNewQueries += _Name;
                 }
-                config._RecoverQueries = news;
+                config._RecoverQueries = sNewQueries;
                 // Field order must match LoadParams exactly; a change here must be made there too.
                 config.SetRecoverQuery(_Name, _Query + "|" + _Number + "|" + _Run + "|" + _Hide + "|" + _Wait + "|" + _VarTitle + "|" + _ShowVal + "|" + _ColTitle + "|" + _UseCopies + "|" + _NoClose + "|" + _HideNum + "|" + _MsgEmptyRes + "|"+_NoDB);
             }
@@ -224,29 +224,29 @@ namespace LabelCreator
             {
                 // A rename replaces the old name in place, so the list keeps its order; the new
                 // name must not be another query's.
-                string s = config._RecoverQueries;
-                string news = "";
-                string[] sparts = s.Split('|');
-                foreach (string ss in sparts)
+                string sQueries = config._RecoverQueries;
+                string sNewQueries = "";
+                string[] queries = sQueries.Split('|');
+                foreach (string sQueryName in queries)
                 {
-                    if (ss == txtQueryName.Text && ss != _Name)
+                    if (sQueryName == txtQueryName.Text && sQueryName != _Name)
                     {
                         MessageBox.Show("The Query's name already exists");
                         this.DialogResult = DialogResult.None;
                         return;
                     }
-                    if (ss == _Name)
+                    if (sQueryName == _Name)
                     {
-                        news += txtQueryName.Text + "|";
+                        sNewQueries += txtQueryName.Text + "|";
                     }
                     else
                     {
-                        news += ss + "|";
+                        sNewQueries += sQueryName + "|";
                     }
                 }
                 // Drops the trailing '|' added after the last name.
-                news = news.Substring(0, news.Length - 1);
-                config._RecoverQueries = news;
+                sNewQueries = sNewQueries.Substring(0, sNewQueries.Length - 1);
+                config._RecoverQueries = sNewQueries;
                 //Delete preious one and create new with new name
                 config.SetRecoverQuery(_Name, null);
                 _Name = txtQueryName.Text;
@@ -260,14 +260,14 @@ namespace LabelCreator
         /// </summary>
         private string GetDBCodeByName(string sDBName)
         {
-            string s = config._Companies;
-            string[] ssplit = s.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            foreach (string ss in ssplit)
+            string sCompanies = config._Companies;
+            string[] sList = sCompanies.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            foreach (string curComp in sList)
             {
-                string[] ssplit2 = ss.Split(";".ToCharArray());
-                if (ssplit2[0].ToUpper() == sDBName.ToUpper())
+                string[] sCompDef = curComp.Split(";".ToCharArray());
+                if (sCompDef[0].ToUpper() == sDBName.ToUpper())
                 {
-                    return ssplit2[1];
+                    return sCompDef[1];
                 }
             }
             return "";
@@ -279,17 +279,17 @@ namespace LabelCreator
         /// </summary>
         private string GetErpUserByWinName()
         {
-            string ss = System.Environment.UserName;
-            string s = config._Users;
-            string[] ssplit = s.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            foreach (string ss2 in ssplit)
+            string sWinUser = System.Environment.UserName;
+            string sUsers = config._Users;
+            string[] sList = sUsers.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            foreach (string curUser in sList)
             {
-                string[] ssplit2 = ss2.Split(";".ToCharArray());
-                if (ssplit2[0].ToUpper() == ss.ToUpper())
+                string[] sUserDef = curUser.Split(";".ToCharArray());
+                if (sUserDef[0].ToUpper() == sWinUser.ToUpper())
                 {
-                    if (ssplit2.Length > 1)
+                    if (sUserDef.Length > 1)
                     {
-                        return ssplit2[1];
+                        return sUserDef[1];
                     }
                     else
                     {
@@ -306,17 +306,17 @@ namespace LabelCreator
         /// </summary>
         private string GetPrinterByWinName()
         {
-            string ss = System.Environment.UserName;
-            string s = config._Users;
-            string[] ssplit = s.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
-            foreach (string ss2 in ssplit)
+            string sWinUser = System.Environment.UserName;
+            string sUsers = config._Users;
+            string[] sList = sUsers.Split("|".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            foreach (string curUser in sList)
             {
-                string[] ssplit2 = ss2.Split(";".ToCharArray());
-                if (ssplit2[0].ToUpper() == ss.ToUpper())
+                string[] sUserDef = curUser.Split(";".ToCharArray());
+                if (sUserDef[0].ToUpper() == sWinUser.ToUpper())
                 {
-                    if (ssplit2.Length > 2)
+                    if (sUserDef.Length > 2)
                     {
-                        return ssplit2[2];
+                        return sUserDef[2];
                     }
                     else
                     {
